@@ -1,0 +1,10 @@
+using UnityEngine;
+using Vuforia;
+
+namespace Vuforia
+{
+	public class WordBehaviour : WordAbstractBehaviour
+	{
+	    
+	}
+}

@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class dragon : MonoBehaviour {
+	
+	float t_time;
+	
+	public AudioSource music_dragon;
+	
+	bool turn;
+	
+	void Start(){
+		turn=true;
+	}
+	
+	void FixedUpdate () {
+		t_time=Time.time;
+		if(DefaultTrackableEventHandler_dragon.kaiguang){
+			transform.Translate(0,0,6,Space.Self);
+			if(t_time%12==0){
+				transform.Rotate(0,180,0,Space.Self);
+			}
+		}
+		// turn lets Play run once per sighting; Pause on loss keeps the position for resuming.
+		if(DefaultTrackableEventHandler_dragon.kaiguang && turn){
+			music_dragon.Play();
+			turn=false;
+		}
+		if(!DefaultTrackableEventHandler_dragon.kaiguang){
+			music_dragon.Pause();
+			turn=true;
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class eyu_animation : MonoBehaviour {
+	
+	public AudioSource music_eyu;
+	
+	float A;
+
+	void Start () {
+	}
+
+	void FixedUpdate () {
+		// Nine-second loop: walk for 0–2 and above 8, walk with sound for 5–6, bite for 6–8,
+		// otherwise swim.
+		A=Time.time%9;
+		
+		if(DefaultTrackableEventHandler_eyu.kaiguang){
+			if(A==0){
+				transform.Rotate(0,180,0,Space.Self);
+			}
+			if(A>8){
+				animation.Play("walk");
+				transform.Translate(0,0,6,Space.Self);
+			}
+			else if(A>0 && A<2){
+				animation.Play("walk");
+				transform.Translate(0,0,6,Space.Self);
+			}
+			else if(A>5 && A<6){
+				music_eyu.Play();
+				animation.Play("walk");
+				transform.Translate(0,0,6,Space.Self);
+			}
+			else if(A>6 && A<8){
+				animation.Play("biteHigh");
+			}
+			else{
+				animation.Play("swim");
+			}
+		}
+		if(DefaultTrackableEventHandler_eyu.kaiguang && animation["idleStand"].enabled){
+			music_eyu.Play();
+		}
+		if(!DefaultTrackableEventHandler_eyu.kaiguang && !animation["idleStand"].enabled){
+			music_eyu.Pause();
+		}
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class fireball_two : MonoBehaviour {
+
+	Vector3 local_translate;
+	Vector3 scale_size;
+	public AudioSource music_qiqiu;
+	bool turn;
+	
+	void Start () {
+		turn=true;
+		// The start pose is saved so the 42-second reset can restore it.
+		local_translate =gameObject.transform.position;
+		scale_size=gameObject.transform.localScale;
+	}
+	
+	void FixedUpdate () {
+		// Waits 2 s, then moves 1 unit forward and grows 0.0001 per axis each physics step.
+		if(DefaultTrackableEventHandler_city.kaiguang && Time.time>2){
+			transform.Translate(0,0,1,Space.Self);
+			transform.localScale+=new Vector3(0.0001F,0.0001F,0.0001F);
+			if(Time.time%42==0){
+				GetComponent<Transform>().localScale = scale_size;
+				GetComponent<Transform>().position = local_translate;
+			}
+		}
+		if(DefaultTrackableEventHandler_city.kaiguang && turn){
+			if(Time.time%3==0){
+				music_qiqiu.Play();
+				print ("fuck");
+				turn=false;
+			}
+		}
+		if(!DefaultTrackableEventHandler_city.kaiguang ||Time.time%6==0){
+			music_qiqiu.Pause();
+			turn=true;
+		}
+	}
+}
