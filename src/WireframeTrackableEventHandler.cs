@@ -62,7 +62,7 @@ public class WireframeTrackableEventHandler : MonoBehaviour, ITrackableEventHand
 
     #region PRIVATE_METHODS
 
-    private void OnTrackingFound()
+    protected virtual void OnTrackingFound()
     {
         // The true argument includes inactive children, so objects disabled in the hierarchy are
         // switched too.
@@ -95,7 +95,7 @@ public class WireframeTrackableEventHandler : MonoBehaviour, ITrackableEventHand
     /// <summary>
     /// Mirror of OnTrackingFound; keep the same component types in both lists.
     /// </summary>
-    private void OnTrackingLost()
+    protected virtual void OnTrackingLost()
     {
         Renderer[] rendererComponents = GetComponentsInChildren<Renderer>(true);
         Collider[] colliderComponents = GetComponentsInChildren<Collider>(true);

@@ -1,0 +1,6 @@
+/// <summary>
+/// The tracking handler of the bear image target.
+/// </summary>
+public class DefaultTrackableEventHandler_bear : DefaultTrackableEventHandler<DefaultTrackableEventHandler_bear>
+{
+}

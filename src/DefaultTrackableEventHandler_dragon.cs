@@ -1,0 +1,6 @@
+/// <summary>
+/// The tracking handler of the dragon image target.
+/// </summary>
+public class DefaultTrackableEventHandler_dragon : DefaultTrackableEventHandler<DefaultTrackableEventHandler_dragon>
+{
+}
