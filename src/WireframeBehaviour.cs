@@ -7,14 +7,17 @@ public class WireframeBehaviour : MonoBehaviour
 {
     void OnRenderObject()
     {
+        // Unity copies a mesh's arrays on each read, so they are read once.
         Mesh mesh = GetComponent<MeshFilter>().mesh;
+        Vector3[] vertices = mesh.vertices;
+        int[] triangles = mesh.triangles;
         GL.Begin(GL.LINES);
-        for (int i = 0; i < mesh.triangles.Length; i += 3)
+        for (int i = 0; i < triangles.Length; i += 3)
         {
             for (int corner = 0; corner < 3; corner++)
             {
-                GL.Vertex(mesh.vertices[mesh.triangles[i + corner]]);
-                GL.Vertex(mesh.vertices[mesh.triangles[i + (corner + 1) % 3]]);
+                GL.Vertex(vertices[triangles[i + corner]]);
+                GL.Vertex(vertices[triangles[i + (corner + 1) % 3]]);
             }
         }
         GL.End();

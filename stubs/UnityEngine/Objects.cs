@@ -170,7 +170,7 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		private static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
+		private static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 		internal bool started;
 		private readonly List<IEnumerator> coroutines = new List<IEnumerator>();
 
@@ -200,15 +200,14 @@ namespace UnityEngine
 		/// </summary>
 		internal object Call(string message)
 		{
-			string key = GetType().FullName + "." + message;
 			MethodInfo method;
-			if (!messages.TryGetValue(key, out method))
+			if (!messages.TryGetValue((GetType(), message), out method))
 			{
 				for (Type type = GetType(); method == null && type != typeof(MonoBehaviour); type = type.BaseType)
 				{
 					method = type.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
 				}
-				messages[key] = method;
+				messages[(GetType(), message)] = method;
 			}
 			return method == null ? null : method.Invoke(this, BindingFlags.DoNotWrapExceptions, null, null, null);
 		}
