@@ -47,7 +47,7 @@ public static class Player
 	{
 		Host.Out = output;
 		Host.Loader = Load;
-		Host.frame = 0;
+		Host.time = 0;
 		Host.quit = false;
 		Screen.width = 1080;
 		Screen.height = 1920;

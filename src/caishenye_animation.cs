@@ -17,11 +17,11 @@ public class caishenye_animation : MonoBehaviour {
 			// starts.
 			animation.Play("Take 001");
 		}
-		if(!animation.IsPlaying("Take 001")){
+		if(!animation.IsPlaying("Take 001") && !animation.IsPlaying("Take 002")){
 			animation.Play("Take 003");
 		}
-		// Touch reacts only after Take 001 has finished.
-		if( DefaultTrackableEventHandler_caishenye.kaiguang && !animation.IsPlaying("Take 001") && Input.touchCount>0 ){
+		// A new touch reacts only after Take 001 has finished.
+		if( DefaultTrackableEventHandler_caishenye.kaiguang && !animation.IsPlaying("Take 001") && Input.touchCount>0 && Input.GetTouch(0).phase==TouchPhase.Began ){
 			animation.Play("Take 002");
 			music_gongxi_1.Play();
 		}

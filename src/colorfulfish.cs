@@ -13,7 +13,7 @@ public class colorfulfish : MonoBehaviour {
 		if(DefaultTrackableEventHandler_sea.kaiguang){
 			// Moves 6 units forward along its own axis every physics step.
 			transform.Translate(0,0,6,Space.Self);
-			if(t_time%12==0){
+			if(t_time%12<Time.deltaTime){
 				transform.Rotate(0,180,0,Space.Self);
 			}
 		}

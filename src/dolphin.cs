@@ -16,7 +16,7 @@ public class dolphin : MonoBehaviour {
 		t_time=Time.time;
 		if(DefaultTrackableEventHandler_sea.kaiguang){
 			transform.Translate(0,0,7,Space.Self);
-			if(t_time%12==0){
+			if(t_time%12<Time.deltaTime){
 				transform.Rotate(0,180,0,Space.Self);
 			}
 		}

@@ -16,7 +16,7 @@ public class dragon : MonoBehaviour {
 		t_time=Time.time;
 		if(DefaultTrackableEventHandler_dragon.kaiguang){
 			transform.Translate(0,0,6,Space.Self);
-			if(t_time%12==0){
+			if(t_time%12<Time.deltaTime){
 				transform.Rotate(0,180,0,Space.Self);
 			}
 		}

@@ -21,7 +21,7 @@ public class elephant : MonoBehaviour {
 			if(x>=10 && x<18) {animation.Play("walk");
 				transform.Translate(0,0,6,Space.Self);
 			}
-			if(x==0){
+			if(x<Time.deltaTime){
 				transform.Rotate(0,180,0,Space.Self);
 			}
 		}

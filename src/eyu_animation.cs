@@ -10,12 +10,12 @@ public class eyu_animation : MonoBehaviour {
 	}
 
 	void FixedUpdate () {
-		// Nine-second loop: walk for 0–2 and above 8, walk with sound for 5–6, bite for 6–8,
+		// Nine-second loop: walk for 0–2 and above 8, walk and start the sound for 5–6, bite for 6–8,
 		// otherwise swim.
 		A=Time.time%9;
 		
 		if(DefaultTrackableEventHandler_eyu.kaiguang){
-			if(A==0){
+			if(A<Time.deltaTime){
 				transform.Rotate(0,180,0,Space.Self);
 			}
 			if(A>8){
@@ -27,7 +27,7 @@ public class eyu_animation : MonoBehaviour {
 				transform.Translate(0,0,6,Space.Self);
 			}
 			else if(A>5 && A<6){
-				music_eyu.Play();
+				if(!music_eyu.isPlaying){ music_eyu.Play(); }
 				animation.Play("walk");
 				transform.Translate(0,0,6,Space.Self);
 			}

@@ -19,19 +19,19 @@ public class fireball_two : MonoBehaviour {
 		if(DefaultTrackableEventHandler_city.kaiguang && Time.time>2){
 			transform.Translate(0,0,1,Space.Self);
 			transform.localScale+=new Vector3(0.0001F,0.0001F,0.0001F);
-			if(Time.time%42==0){
+			if(Time.time%42<Time.deltaTime){
 				GetComponent<Transform>().localScale = scale_size;
 				GetComponent<Transform>().position = local_translate;
 			}
 		}
 		if(DefaultTrackableEventHandler_city.kaiguang && turn){
-			if(Time.time%3==0){
+			if(Time.time%3<Time.deltaTime){
 				music_qiqiu.Play();
 				print ("fuck");
 				turn=false;
 			}
 		}
-		if(!DefaultTrackableEventHandler_city.kaiguang ||Time.time%6==0){
+		if(!DefaultTrackableEventHandler_city.kaiguang ||Time.time%6<Time.deltaTime){
 			music_qiqiu.Pause();
 			turn=true;
 		}

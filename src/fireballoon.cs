@@ -35,9 +35,9 @@ public class fireballoon : MonoBehaviour
 				{
 					transform.Translate (0, 0, 8, Space.Self);
 				}
-				// Time.time is a float, so an exact match with zero is rarely hit and the reset to
-				// the start pose may not happen each cycle.
-				if (Time.time % 42f == 0f)	//动画循环延时特效
+				// Time.time is a float that never lands on exactly zero, so the reset runs on the
+				// first physics step of each cycle.
+				if (Time.time % 42f < Time.deltaTime)	//动画循环延时特效
 				{
 					//回到初始位置
 					GetComponent<Transform>().localScale = scale_size;

@@ -35,9 +35,8 @@ public class rhinoceros_animation : MonoBehaviour {
 				transform.Translate(0, 0, 8, Space.Self);
 			}
 
-			// Exact float equality, so the half-turn fires only when the remainder is exactly
-			// zero.
-			if(t_time == 0)
+			// The half-turn runs on the first physics step of each cycle.
+			if(t_time < Time.deltaTime)
 			{transform.Rotate(0, 180, 0, Space.Self);}
 		}
 

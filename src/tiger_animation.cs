@@ -47,6 +47,7 @@ public class tiger_animation : MonoBehaviour
 		}
 		if (DefaultTrackableEventHandler_tiger.kaiguang == false ) {
 			music_tiger.Stop ();
+			turn = true;
 		}
 
 	}

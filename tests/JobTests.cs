@@ -135,7 +135,7 @@ public class JobTests
 		Sees("tap 1000 100; find caishenye; wait 0.1; tap 540 960", "caishenye_animation clip Take 001",
 			"music_newyear sound playing", "music_caishenye sound playing", "music_gongxi_1 sound stopped");
 		Sees("wait 2", "caishenye_animation clip Take 003");
-		Sees("tap 540 960", "caishenye_animation clip Take 002", "music_gongxi_1 sound playing");
+		Sees("tap 540 960; swipe 0; swipe 0; wait 0.1", "caishenye_animation clip Take 002", "music_gongxi_1 sound playing at 0.14");
 		Sees("lose caishenye; wait 0.1", "music_newyear sound stopped", "music_caishenye sound stopped");
 		Sees("find caishenye; wait 0.1", "caishenye_animation clip Take 001", "music_newyear sound playing");
 	}
@@ -170,13 +170,14 @@ public class JobTests
 		Sees("tap 1000 100; find elephant; wait 4", "elephant clip idleLookAround", "music_elephant sound stopped");
 		Sees("wait 3", "elephant clip TuskComboAttack", "music_elephant sound playing");
 		Sees("wait 5", "elephant clip walk at (0.0, 0.0, 612.0)", "music_elephant sound paused");
+		Sees("wait 18", "elephant clip walk at (0.0, 0.0, 1788.0)");
 	}
 
 	[Fact]
 	public void EyuWalksSwimsAndBitesOnItsNineSecondLoop()
 	{
 		Sees("tap 1000 100; find eyu; wait 3", "eyu_animation clip swim", "music_eyu sound stopped");
-		Sees("wait 2.5", "eyu_animation clip walk", "music_eyu sound playing");
+		Sees("wait 2.5", "eyu_animation clip walk", "music_eyu sound playing at 0.5");
 		Sees("wait 1.5", "eyu_animation clip biteHigh");
 		Sees("lose eyu; wait 0.1", "music_eyu sound paused");
 	}
@@ -188,6 +189,7 @@ public class JobTests
 			"music_wind sound playing", "music_qiqiu sound playing");
 		Assert.True(Host.objects.Find(model => model.name == "fireballoon").transform.localScale.x > 1);
 		Sees("wait 3", "music_wind sound playing", "music_qiqiu sound paused");
+		Sees("wait 36", "fireballoon clip none at (0.0, 0.0, 1.0)", "fireball_two clip none at (0.0, 0.0, 1.0)");
 		Sees("lose city; wait 0.1", "music_wind sound paused");
 	}
 
@@ -203,7 +205,7 @@ public class JobTests
 	{
 		Sees("tap 1000 100; find rhinoceros; wait 4", "rhinoceros_animation clip idleEat", "music_nature sound playing", "music_rhinoceros sound playing");
 		Sees("wait 3", "rhinoceros_animation clip 2HitAttack");
-		Sees("wait 4", "rhinoceros_animation clip walk at (0.0, 0.0, 408.0)");
+		Sees("wait 4", "rhinoceros_animation clip walk at (0.0, 0.0, 416.0)");
 		Sees("lose rhinoceros; wait 0.1", "music_nature sound paused", "music_rhinoceros sound stopped");
 	}
 

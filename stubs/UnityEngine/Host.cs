@@ -18,8 +18,8 @@ namespace UnityEngine
 		public static TextWriter Out = Console.Out;
 		/// <summary>Builds the scene of a level, given its number or name.</summary>
 		public static Action<object> Loader;
-		/// <summary>The number of the frame running, or of the last one run.</summary>
-		public static int frame;
+		/// <summary>The time of the frame running, or of the last one run: a float sum of frame times, as a device's clock.</summary>
+		public static float time;
 		public static bool quit;
 		public static readonly List<GameObject> objects = new List<GameObject>();
 		internal static List<string> drawn = new List<string>();
@@ -38,7 +38,7 @@ namespace UnityEngine
 		/// </summary>
 		public static void Frame()
 		{
-			frame++;
+			time += Time.deltaTime;
 			drawn = new List<string>();
 			List<MonoBehaviour> behaviours = All<MonoBehaviour>();
 			foreach (MonoBehaviour behaviour in behaviours.FindAll(behaviour => behaviour.enabled && !behaviour.started))
@@ -98,7 +98,8 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float time { get { return Host.frame / (float)Host.framesPerSecond; } }
+		public static float time { get { return Host.time; } }
+		public static float deltaTime { get { return 1f / Host.framesPerSecond; } }
 	}
 
 	public enum TouchPhase { Began, Moved }
