@@ -2,18 +2,15 @@ using UnityEngine;
 
 public class colorfulfish : MonoBehaviour {
 	
-	float t_time;
-	
 	void Start () {
 	
 	}
 	
 	void FixedUpdate() {
-		t_time=Time.time;
 		if(DefaultTrackableEventHandler_sea.kaiguang){
 			// Moves 6 units forward along its own axis every physics step.
 			transform.Translate(0,0,6,Space.Self);
-			if(t_time%12<Time.deltaTime){
+			if(Time.time%12<Time.deltaTime){
 				transform.Rotate(0,180,0,Space.Self);
 			}
 		}

@@ -4,8 +4,6 @@ public class dolphin : MonoBehaviour {
 	
 	public AudioSource music_sea;
 	
-	float t_time;
-	
 	bool turn;
 	
 	void Start(){
@@ -13,10 +11,9 @@ public class dolphin : MonoBehaviour {
 	}
 	
 	void FixedUpdate(){
-		t_time=Time.time;
 		if(DefaultTrackableEventHandler_sea.kaiguang){
 			transform.Translate(0,0,7,Space.Self);
-			if(t_time%12<Time.deltaTime){
+			if(Time.time%12<Time.deltaTime){
 				transform.Rotate(0,180,0,Space.Self);
 			}
 		}

@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class dragon : MonoBehaviour {
 	
-	float t_time;
-	
 	public AudioSource music_dragon;
 	
 	bool turn;
@@ -13,10 +11,9 @@ public class dragon : MonoBehaviour {
 	}
 	
 	void FixedUpdate () {
-		t_time=Time.time;
 		if(DefaultTrackableEventHandler_dragon.kaiguang){
 			transform.Translate(0,0,6,Space.Self);
-			if(t_time%12<Time.deltaTime){
+			if(Time.time%12<Time.deltaTime){
 				transform.Rotate(0,180,0,Space.Self);
 			}
 		}

@@ -30,9 +30,6 @@ public class example_1 : MonoBehaviour {
                              	 Application.OpenURL("http://www.learnmore.example");					
 			}
 	
-		GUIStyle style = new GUIStyle();
-				style.fontSize = 50;
-				
 		
 
 		if (Input.touchCount> 0) {

@@ -197,7 +197,6 @@ namespace UnityEngine
 	public class GUIStyle
 	{
 		public static readonly GUIStyle none = new GUIStyle();
-		public int fontSize;
 	}
 
 	/// <summary>
