@@ -3,7 +3,7 @@ using UnityEngine;
 public class bear_animation : MonoBehaviour {
 	public AudioSource music_bear;
 	bool turn;
-	float x;
+	float cycle_time;
 	
 	void Start(){
 		turn=true;
@@ -11,12 +11,12 @@ public class bear_animation : MonoBehaviour {
 	
 	void FixedUpdate(){
 		if(DefaultTrackableEventHandler_bear.kaiguang){
-			// turn starts the sound once per roar phase and resets when x drops below 4.
-			if(turn && x>=4 && x<=9){
+			// turn starts the sound once per roar phase and resets when cycle_time drops below 4.
+			if(turn && cycle_time>=4 && cycle_time<=9){
 				music_bear.Play();
 				turn=false;
 			}
-			if(x<4 && !turn){
+			if(cycle_time<4 && !turn){
 				music_bear.Pause();
 				turn=true;
 			}
@@ -27,16 +27,16 @@ public class bear_animation : MonoBehaviour {
 	}
 	
 	void Update () {
-		// Nine-second loop: at 13.5 s, x is 4.5, so the roar plays.
-		x=Time.time%9;
+		// Nine-second loop: at 13.5 s, cycle_time is 4.5, so the roar plays.
+		cycle_time=Time.time%9;
 		
 		if(DefaultTrackableEventHandler_bear.kaiguang){
 			
-			if(x<1.5) {animation.Play("4LegsBiteAttack");}
-			if(x>=1.5 && x<=2) {animation.Play("4LegsTo2Legs");}
-			if(x>=2 && x<=3) {animation.Play("punchL");}
-			if(x>=3 && x<=4) {animation.Play("punchR");}
-			if(x>=4 && x<9) {animation.Play("2LegsRoar");}
+			if(cycle_time<1.5) {animation.Play("4LegsBiteAttack");}
+			if(cycle_time>=1.5 && cycle_time<=2) {animation.Play("4LegsTo2Legs");}
+			if(cycle_time>=2 && cycle_time<=3) {animation.Play("punchL");}
+			if(cycle_time>=3 && cycle_time<=4) {animation.Play("punchR");}
+			if(cycle_time>=4 && cycle_time<9) {animation.Play("2LegsRoar");}
 		}
 	}
 }
