@@ -12,7 +12,7 @@ public class example_2 : MonoBehaviour {
 		
 	private Rect windowRect ;  
 			
-	private Texture x;  
+	private Texture page_image;  
 	
 	private bool turn_image;
 
@@ -35,10 +35,10 @@ IEnumerator Start (){
 						WWW www = new WWW (url);  
 						yield return www;  
 						if(www.error != null){
-							 x = x_error;
+							 page_image = x_error;
 							}else{
 						
-						x = www.texture;  }
+						page_image = www.texture;  }
 						windowRect = new Rect(0,0,Screen.width,Screen.height);					
 		}
 		
@@ -46,7 +46,7 @@ IEnumerator Start (){
 	
 	void  OnGUI (){
 				
-		    GUI.DrawTexture (windowRect,x, ScaleMode.StretchToFill, false, 0);	
+		    GUI.DrawTexture (windowRect,page_image, ScaleMode.StretchToFill, false, 0);	
 			if(GUI.Button(new Rect((Screen.width/15*13),30,(Screen.width/7*6),(Screen.height/13)),button_next,GUIStyle.none)){ 
                               // Clearing turn_image stops swipes in Update from changing scene
                               // while KaiShi loads.

@@ -2,16 +2,16 @@ using UnityEngine;
 
 public class fireball_two : MonoBehaviour {
 
-	Vector3 local_translate;
-	Vector3 scale_size;
+	Vector3 start_position;
+	Vector3 start_scale;
 	public AudioSource music_qiqiu;
 	bool turn;
 	
 	void Start () {
 		turn=true;
 		// The start pose is saved so the 42-second reset can restore it.
-		local_translate =gameObject.transform.position;
-		scale_size=gameObject.transform.localScale;
+		start_position =gameObject.transform.position;
+		start_scale=gameObject.transform.localScale;
 	}
 	
 	void FixedUpdate () {
@@ -20,8 +20,8 @@ public class fireball_two : MonoBehaviour {
 			transform.Translate(0,0,1,Space.Self);
 			transform.localScale+=new Vector3(0.0001F,0.0001F,0.0001F);
 			if(Time.time%42<Time.deltaTime){
-				GetComponent<Transform>().localScale = scale_size;
-				GetComponent<Transform>().position = local_translate;
+				GetComponent<Transform>().localScale = start_scale;
+				GetComponent<Transform>().position = start_position;
 			}
 		}
 		if(DefaultTrackableEventHandler_city.kaiguang && turn){

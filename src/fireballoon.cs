@@ -7,8 +7,8 @@ using Vuforia;
 /// </summary>
 public class fireballoon : MonoBehaviour
 {
-	private Vector3 local_translate;
-	private Vector3 scale_size;
+	private Vector3 start_position;
+	private Vector3 start_scale;
 	public AudioSource music_wind;
 	private bool turn;//添加音乐播放开关
 
@@ -17,8 +17,8 @@ public class fireballoon : MonoBehaviour
 	void Start()
 	{
 		turn = true;
-		local_translate = gameObject.transform.position;
-		scale_size = gameObject.transform.localScale;
+		start_position = gameObject.transform.position;
+		start_scale = gameObject.transform.localScale;
 	}
 	void FixedUpdate ()
 	{
@@ -40,8 +40,8 @@ public class fireballoon : MonoBehaviour
 				if (Time.time % 42f < Time.deltaTime)	//动画循环延时特效
 				{
 					//回到初始位置
-					GetComponent<Transform>().localScale = scale_size;
-					GetComponent<Transform>().position = local_translate;
+					GetComponent<Transform>().localScale = start_scale;
+					GetComponent<Transform>().position = start_position;
 				}
 		}
 

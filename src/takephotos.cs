@@ -17,7 +17,7 @@ public class takephotos: MonoBehaviour {
 	//music
 	public AudioSource music_takephotos;
 
-	void Star () {
+	void Start () {
 	}
 
 	void OnGUI()
