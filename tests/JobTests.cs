@@ -11,7 +11,7 @@ using Vuforia;
 using Xunit;
 
 /// <summary>
-/// One test a job of shared/JOBS.md, through the player's own scenes and commands. Downloads go
+/// One test a job of the game, through the player's own scenes and commands. Downloads go
 /// through a proxy on this machine: a closed port, or a server of the test's own.
 /// </summary>
 public class JobTests
